@@ -56,6 +56,9 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
         string cancelByFullName = "";
         string updateByFullName = "";
 
+        posUtil.FormatParam(ref formatClass, langId, conn);
+        culture = new CultureInfo(formatClass.CultureString);
+
         if (Session["AddReduce_DocData"] != null)
         {
             POSInventoryPOROModule.Document_Data doc_Data = new POSInventoryPOROModule.Document_Data();
@@ -108,9 +111,6 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
         {
             rptName = "Add/Reduce Stock";
         }
-
-        posUtil.FormatParam(ref formatClass, langId, conn);
-        culture = new CultureInfo(formatClass.CultureString);
 
         ReportDocument crdoc = new ReportDocument();
         crdoc.Load(printFormRptName);
