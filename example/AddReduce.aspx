@@ -1,5 +1,5 @@
 <%@ Page Language="C#" %>
-<%-- Plays the back office's Add/Reduce Stock screen: leaves a document and its rows in the session, then prints it. --%>
+<%-- Plays the back office's screen that leaves the document in the session. --%>
 <script runat="server">
     protected void Page_Load(object sender, EventArgs e)
     {

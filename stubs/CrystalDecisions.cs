@@ -19,16 +19,20 @@ namespace CrystalDecisions.Web
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument
+    public class ReportDocument : System.ComponentModel.Component
     {
-        private string fileName;
+        private FileStream file;
         private DataSet dataSet;
         private List<string> parameters = new List<string>();
 
         public void Load(string fileName)
         {
-            File.ReadAllBytes(fileName);
-            this.fileName = fileName;
+            file = File.OpenRead(fileName);
+        }
+
+        public void Close()
+        {
+            file?.Close();
         }
 
         public void SetDataSource(DataSet dataSet)
@@ -44,7 +48,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void ExportToHttpResponse(Shared.ExportFormatType formatType, HttpResponse response, bool asAttachment, string attachmentName)
         {
             response.ContentType = "text/plain";
-            response.Write(fileName + "\n");
+            response.Write(file.Name + "\n");
             foreach (string parameter in parameters)
                 response.Write(parameter + "\n");
             foreach (DataTable table in dataSet.Tables)

@@ -32,6 +32,7 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
     private FormatClass formatClass = new FormatClass();
     private POSMySQL.POSControl.UtilityFunction posUtil = new POSMySQL.POSControl.UtilityFunction();
     private CultureInfo culture;
+    private ReportDocument crdoc = new ReportDocument();
     protected void Page_Load(object sender, EventArgs e)
     {
         try
@@ -112,7 +113,6 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
             rptName = "Add/Reduce Stock";
         }
 
-        ReportDocument crdoc = new ReportDocument();
         crdoc.Load(printFormRptName);
 
         DataSet ds = new DataSet();
@@ -139,5 +139,7 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
     protected void Page_Unload(object sender, EventArgs e)
     {
         conn.Close();
+        crdoc.Close();
+        crdoc.Dispose();
     }
 }
