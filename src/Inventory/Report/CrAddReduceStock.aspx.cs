@@ -62,8 +62,7 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
 
         if (Session["AddReduce_DocData"] != null)
         {
-            POSInventoryPOROModule.Document_Data doc_Data = new POSInventoryPOROModule.Document_Data();
-            doc_Data = (POSInventoryPOROModule.Document_Data)Session["AddReduce_DocData"];
+            POSInventoryPOROModule.Document_Data doc_Data = (POSInventoryPOROModule.Document_Data)Session["AddReduce_DocData"];
             documentNumber = doc_Data.DocumentNumber;
             documentNote = doc_Data.DocumentNote;
             documentDate = doc_Data.DocumentDate.ToString("d/MM/yy", culture);
@@ -115,8 +114,7 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
 
         crdoc.Load(printFormRptName);
 
-        DataSet ds = new DataSet();
-        ds = (DataSet)Session["dsMinimumStock"];
+        DataSet ds = (DataSet)Session["dsMinimumStock"];
         ds.Tables.Add();
 
         crdoc.SetDataSource(ds);
